@@ -1,0 +1,50 @@
+/*
+ * Event data for cell events in the grid list: a changed cell, a cell with mouse state, and a cell
+ * with its edit control. Each class only holds settable properties and runs no constructor logic,
+ * so every property is null until assigned.
+ */
+using System;
+using System.Windows.Forms;
+using System.Drawing.Design;
+using DSkin.Controls;
+using System.Runtime.Serialization.Formatters.Binary;
+
+#pragma warning disable CS8632
+
+namespace DSkin.DirectUI
+{
+    public class DuiCellValueChangedEventArgs : EventArgs
+    {
+        public DuiGridListCell Cell
+        {
+            get;
+            set;
+        }
+    }
+    public class DuiGridListCellEventArgs : EventArgs
+    {
+        public DuiGridListCell Cell
+        {
+            get;
+            set;
+        }
+        public MouseEventArgs MouseEventArgs
+        {
+            get;
+            set;
+        }
+    }
+    public class EditableEventArgs : EventArgs
+    {
+        public DuiGridListCell Cell
+        {
+            get;
+            set;
+        }
+        public EditableTemplate EditableCellControl
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+/*
+ * Event data for row-level grid events; the mouse variant derives from the row variant, so
+ * handlers typed for the base also accept it.
+ */
+using System;
+using System.Windows.Forms;
+using DSkin.Controls;
+using System.Runtime.Serialization.Formatters.Binary;
+
+#pragma warning disable CS8632
+
+namespace DSkin.DirectUI
+{
+    public class DuiGridListEventArgs : EventArgs
+    {
+        public DuiGridListRow Item
+        {
+            get;
+            set;
+        }
+        /// <summary>
+        /// Cell position within the row; an int that defaults to 0 and has no range check.
+        /// </summary>
+        public int CellIndex
+        {
+            get;
+            set;
+        }
+        public DuiGridListEventArgs(DuiGridListRow item)
+        {
+
+        }
+    }
+    public class DuiGridListMouseEventArgs : DuiGridListEventArgs
+    {
+        public DuiGridListMouseEventArgs(DuiGridListRow item)
+            : base(item)
+        {
+        }
+        public MouseEventArgs MouseEventArgs
+        {
+            get;
+            set;
+        }
+    }
+}

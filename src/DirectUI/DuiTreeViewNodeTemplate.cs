@@ -1,0 +1,47 @@
+/*
+ * Declares a control derived from DuiBaseControl whose only state visible to callers is the tree
+ * node it is linked to.
+ */
+using System.Windows.Forms;
+using DSkin.Common;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+namespace DSkin.DirectUI
+{
+    public class DuiTreeViewNodeTemplate : DuiBaseControl
+    {
+        private DuiTreeViewNode node;
+
+        private bool autoOffset;
+
+        //属性
+        public DuiTreeViewNode Node
+        {
+            // The setter is internal, so only code in this assembly can link the template to a
+            // node; other code can only read it.
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get; [MethodImpl(MethodImplOptions.NoInlining)]
+            internal set;
+        }
+
+
+        [Description("自动偏移")]
+        [DefaultValue(true)]
+        public bool AutoOffset
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return true; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { }
+        }
+
+        /// <summary>
+        /// The constructor adds no setup of its own, so Node stays null until code in this assembly
+        /// assigns it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DuiTreeViewNodeTemplate()
+        {
+        }
+    }
+}
