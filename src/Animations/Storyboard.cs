@@ -1,7 +1,7 @@
 /*
  * Keeps one animation state per target object, keyed by that object, alongside a single list of
  * timelines shared by all targets. Start replaces any existing state for a target with a fresh one
- * bound to this storyboard. Stop halts a state and leaves a null entry under the key. Remove
+ * bound to this storyboard and begins it. Stop halts a state and leaves a null entry under the key. Remove
  * disposes the state, drops the key and strips that state's children from every timeline. Position
  * reads and writes and the paused query all look up the same dictionary, so they act only on
  * targets that were started and not since stopped or removed; disposing the component disposes
@@ -11,6 +11,7 @@ using DSkin.Common;
 using Extensions;
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
@@ -82,6 +83,7 @@ namespace DSkin.Animations
                 state.SetOwner(this);
                 state.SetTarget(obj);
                 this.states[obj] = state;
+                state.Begin();
                 return;
             }
         }
@@ -225,6 +227,9 @@ namespace DSkin.Animations
         /// </summary>
         protected virtual void OnCompleted(StoryboardCompletedEventArgs e)
         {
+            EventHandler<StoryboardCompletedEventArgs> handler = this.completed;
+            if (handler != null)
+                handler(this, e);
         }
 
         public event EventHandler<TimelineChangedEventArgs> TimelineChanged
@@ -240,11 +245,14 @@ namespace DSkin.Animations
         }
 
         /// <summary>
-        /// The base implementation does nothing; a derived class can override it to react when a
-        /// timeline's total time changes.
+        /// Raises TimelineChanged; a derived class can override it to react when a timeline's
+        /// values change.
         /// </summary>
         protected virtual void OnTimelineChanged(TimelineChangedEventArgs e)
         {
+            EventHandler<TimelineChangedEventArgs> handler = this.timelineChanged;
+            if (handler != null)
+                handler(this, e);
         }
 
         private partial class TargetState : IDisposable

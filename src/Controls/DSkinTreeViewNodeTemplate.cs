@@ -1,11 +1,10 @@
 /*
- * Defines a direct-UI control built on DuiBaseControl that exposes a tree node and an offset
- * switch, but neither property keeps what is assigned to it, so reads give fixed values.
+ * Defines a direct-UI control built on DuiBaseControl that keeps a tree node and an offset switch,
+ * which starts on.
  */
 using DSkin.DirectUI;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using DSkin.Win32;
 using System.Windows.Forms.VisualStyles;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -15,21 +14,20 @@ namespace DSkin.Controls
     public class DSkinTreeViewNodeTemplate : DuiBaseControl
     {
         private DSkinTreeViewNode node;
-        private bool autoOffset;
+        private bool autoOffset = true;
         /// <summary>
-        /// The getter returns null whatever was assigned, and the internal setter discards its
-        /// value, so code outside this assembly can only read it.
+        /// The setter is internal, so code outside this assembly can only read it.
         /// </summary>
-        public DSkinTreeViewNode Node { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return null; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal set { } }
+        public DSkinTreeViewNode Node { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this.node; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal set { this.node = value; } }
         /// <summary>
-        /// The getter always returns true, which equals DefaultValue(true), so the designer treats
-        /// it as default and does not serialize it.
+        /// Starts true, which equals DefaultValue(true), so the designer serializes it only when
+        /// it is turned off.
         /// </summary>
         [Description("自动偏移")]
         [DefaultValue(true)]
-        public bool AutoOffset { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return true; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        set { } }
+        public bool AutoOffset { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this.autoOffset; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        set { this.autoOffset = value; } }
         /// <summary>
         /// Construction does nothing beyond the base DuiBaseControl constructor.
         /// </summary>

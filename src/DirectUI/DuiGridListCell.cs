@@ -1,6 +1,6 @@
 /*
- * Event data for cell events in the grid list: a changed cell, a cell with mouse state, and a cell
- * with its edit control. Each class only holds settable properties and runs no constructor logic,
+ * A grid list cell holding its value, and the event data for cell events in the grid list: a
+ * changed cell, a cell with mouse state, and a cell with its edit control. Each class only holds settable properties and runs no constructor logic,
  * so every property is null until assigned.
  */
 using System;
@@ -13,6 +13,14 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 namespace DSkin.DirectUI
 {
+    public class DuiGridListCell
+    {
+        public object Value
+        {
+            get;
+            set;
+        }
+    }
     public class DuiCellValueChangedEventArgs : EventArgs
     {
         public DuiGridListCell Cell

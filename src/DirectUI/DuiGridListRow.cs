@@ -1,8 +1,9 @@
 /*
- * Event data for row-level grid events; the mouse variant derives from the row variant, so
- * handlers typed for the base also accept it.
+ * A grid list row holding its cells in order, and the event data for row-level grid events; the
+ * mouse variant derives from the row variant, so handlers typed for the base also accept it.
  */
 using System;
+using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using DSkin.Controls;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -11,6 +12,15 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 namespace DSkin.DirectUI
 {
+    public class DuiGridListRow
+    {
+        private Collection<DuiGridListCell> cells = new Collection<DuiGridListCell>();
+
+        public Collection<DuiGridListCell> Cells
+        {
+            get { return this.cells; }
+        }
+    }
     public class DuiGridListEventArgs : EventArgs
     {
         public DuiGridListRow Item
@@ -28,7 +38,7 @@ namespace DSkin.DirectUI
         }
         public DuiGridListEventArgs(DuiGridListRow item)
         {
-
+            this.Item = item;
         }
     }
     public class DuiGridListMouseEventArgs : DuiGridListEventArgs

@@ -1,6 +1,6 @@
 /*
- * Declares a control derived from DuiBaseControl whose only state visible to callers is the tree
- * node it is linked to.
+ * Declares a control derived from DuiBaseControl that holds the tree node it is linked to and
+ * whether it offsets itself automatically (on by default).
  */
 using System.Windows.Forms;
 using DSkin.Common;
@@ -12,7 +12,7 @@ namespace DSkin.DirectUI
     {
         private DuiTreeViewNode node;
 
-        private bool autoOffset;
+        private bool autoOffset = true;
 
         //属性
         public DuiTreeViewNode Node
@@ -30,9 +30,9 @@ namespace DSkin.DirectUI
         public bool AutoOffset
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return true; }
+            get { return this.autoOffset; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { this.autoOffset = value; }
         }
 
         /// <summary>

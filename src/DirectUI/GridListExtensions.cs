@@ -1,7 +1,9 @@
 /*
- * Extension methods on a grid row collection that take plain values as a params array; InsertRow
- * also takes a target position.
+ * Extension methods on a grid row collection that build a row with one cell per plain value, in
+ * order: AddRow appends it, InsertRow puts it at a position (one past the end throws, as the
+ * collection does).
  */
+using System.Collections.ObjectModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -16,11 +18,14 @@ namespace DSkin.DirectUI
     {
         public static void AddRow(this Collection<DuiGridListRow> rows, params object[] values)
         {
-
+            rows.InsertRow(rows.Count, values);
         }
         public static void InsertRow(this Collection<DuiGridListRow> rows, int index, params object[] values)
         {
-
+            DuiGridListRow row = new DuiGridListRow();
+            foreach (object value in values)
+                row.Cells.Add(new DuiGridListCell { Value = value });
+            rows.Insert(index, row);
         }
     }
 }
