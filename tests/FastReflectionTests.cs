@@ -15,6 +15,8 @@ namespace DSkin.Tests
         {
             public int Count = 7;
 
+            public static int Total = 9;
+
             public string Name { get; set; }
 
             public int Size { get { return 3; } }
@@ -37,6 +39,7 @@ namespace DSkin.Tests
         {
             IFieldAccessor count = new FieldAccessorCache().Get(typeof(Sample).GetField("Count"));
             Assert.Equal(7, count.GetValue(new Sample()));
+            Assert.Equal(9, new FieldAccessor(typeof(Sample).GetField("Total")).GetValue(null));
         }
 
         [Fact]

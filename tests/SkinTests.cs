@@ -1,6 +1,7 @@
 /*
  * Skin settings redraw their owner control only on a real change.
  */
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DSkin.Skin;
@@ -40,6 +41,14 @@ namespace DSkin.Tests
             SkinBorders borders = new SkinBorders(new LabelSkin());
             borders.AllWidth = 2;
             Assert.Equal("Top:2, Bottom:2, Left:2, Right:2", borders.ToString());
+        }
+
+        [Fact]
+        public void WidthsStartAtTheirDefaultValue()
+        {
+            SkinBorders borders = new SkinBorders(null);
+            foreach (string name in new[] { "TopWidth", "BottomWidth", "LeftWidth", "RightWidth", "AllWidth" })
+                Assert.False(TypeDescriptor.GetProperties(borders)[name].ShouldSerializeValue(borders), name);
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 /*
  * Keeps one animation state per target object, keyed by that object, alongside a single list of
  * timelines shared by all targets. Start replaces any existing state for a target with a fresh one
- * bound to this storyboard and begins it. Stop halts a state and leaves a null entry under the key. Remove
+ * bound to this storyboard and begins it. Stop halts and disposes a state and leaves a null entry under the key. Remove
  * disposes the state, drops the key and strips that state's children from every timeline. Position
  * reads and writes and the paused query all look up the same dictionary, so they act only on
  * targets that were started and not since stopped or removed; disposing the component disposes
@@ -93,12 +93,13 @@ namespace DSkin.Animations
             if (obj != null)
             {
                 Storyboard.TargetState state;
-                // When a state exists it is run through Begin and then Pause, in that order,
-                // before it is dropped.
+                // When a state exists it is run through Begin and then Pause, in that order, and
+                // disposed before it is dropped.
                 if (this.states.TryGetValue(obj, out state) && state != null)
                 {
                     state.Begin();
                     state.Pause();
+                    state.Dispose();
                 }
                 // Stores null rather than removing the key, so GetIsPaused then reports true and
                 // GetCurrentTime returns zero for this object until Start replaces the entry.
@@ -196,8 +197,8 @@ namespace DSkin.Animations
 
         protected override void Dispose(bool disposing)
         {
-            // Disposes every non-null state and then clears the map; null entries left by Stop are
-            // skipped.
+            // Disposes every non-null state, clears the map and then lets the base component raise
+            // Disposed; null entries left by Stop are skipped.
             foreach (Storyboard.TargetState current in this.states.Values)
             {
                 if (current != null)
@@ -206,6 +207,7 @@ namespace DSkin.Animations
                 }
             }
             this.states.Clear();
+            base.Dispose(disposing);
         }
 
         public event EventHandler<StoryboardCompletedEventArgs> Completed

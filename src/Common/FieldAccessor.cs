@@ -28,12 +28,12 @@ namespace DSkin.Common
             Type type = fieldInfo.DeclaringType;
             ParameterExpression param = Expression.Parameter(typeof(object));
             // The lambda casts the object argument to the declaring type, reads the field and
-            // boxes the value to object.
+            // boxes the value to object; a static field is read with no instance.
             Expression<Func<object, object>> lambda
                 = Expression.Lambda<Func<object, object>>(
                     Expression.Convert(
                         Expression.Field(
-                            Expression.Convert(param, type), fieldInfo), typeof(object)), param);
+                            fieldInfo.IsStatic ? null : Expression.Convert(param, type), fieldInfo), typeof(object)), param);
             this._getter = lambda.Compile();
         }
 

@@ -87,8 +87,8 @@ namespace DSkin.Common
         }
 
         /// <summary>
-        /// The explicit interface members skip the null checks and call the getter and setter
-        /// directly.
+        /// The explicit interface getter skips the null check and calls the getter directly; the
+        /// setter goes through SetValue.
         /// </summary>
         object IPropertyAccessor.GetValue(object instance)
         {
@@ -97,7 +97,7 @@ namespace DSkin.Common
 
         void IPropertyAccessor.SetValue(object instance, object value)
         {
-            this._setter.Invoke(instance, new object[] { value });
+            this.SetValue(instance, value);
         }
     }
 

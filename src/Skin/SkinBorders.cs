@@ -18,16 +18,16 @@ namespace DSkin.Skin
         /// which case every setter only stores its value.
         /// </summary>
         private BaseSkin owner;
-        private int topWidth;
+        private int topWidth = 1;
         private DSkinPen topPen;
         private Color topColor;
-        private int bottomWidth;
+        private int bottomWidth = 1;
         private DSkinPen bottomPen;
         private Color bottomColor;
-        private int leftWidth;
+        private int leftWidth = 1;
         private DSkinPen leftPen;
         private Color leftColor;
-        private int rightWidth;
+        private int rightWidth = 1;
         private DSkinPen rightPen;
         private Color rightColor;
         /// <summary>
@@ -35,7 +35,7 @@ namespace DSkin.Skin
         /// only the last AllWidth assignment.
         /// </summary>
         private Color allColor;
-        private int allWidth;
+        private int allWidth = 1;
 
         public SkinBorders(BaseSkin owner)
         {
