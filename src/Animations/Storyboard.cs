@@ -26,7 +26,7 @@ namespace DSkin.Animations
         /// Maps each animated object to its state; a key may hold null after Stop, so every reader
         /// checks for null before using the value.
         /// </summary>
-        private Dictionary<object, Storyboard.TargetState> states = new Dictionary<object, Storyboard.TargetState>();
+        private Dictionary<object, TargetState> states = new Dictionary<object, TargetState>();
 
         /// <summary>
         /// 内部的时间轴列表
@@ -73,18 +73,17 @@ namespace DSkin.Animations
             // exists per object.
             if (this.Timelines.Count != 0 && obj != null)
             {
-                Storyboard.TargetState valueOrDefault = this.states.GetValueOrDefault<object, Storyboard.TargetState>(obj);
-                if (valueOrDefault != null)
+                TargetState existing = this.states.GetValueOrDefault(obj);
+                if (existing != null)
                 {
-                    valueOrDefault.Dispose();
+                    existing.Dispose();
                 }
-                Storyboard.TargetState state = new Storyboard.TargetState();
+                TargetState state = new TargetState();
                 // Owner and target are assigned before the state is stored under obj.
                 state.SetOwner(this);
                 state.SetTarget(obj);
                 this.states[obj] = state;
                 state.Begin();
-                return;
             }
         }
 
@@ -92,7 +91,7 @@ namespace DSkin.Animations
         {
             if (obj != null)
             {
-                Storyboard.TargetState state;
+                TargetState state;
                 // When a state exists it is run through Begin and then Pause, in that order, and
                 // disposed before it is dropped.
                 if (this.states.TryGetValue(obj, out state) && state != null)
@@ -104,7 +103,6 @@ namespace DSkin.Animations
                 // Stores null rather than removing the key, so GetIsPaused then reports true and
                 // GetCurrentTime returns zero for this object until Start replaces the entry.
                 this.states[obj] = null;
-                return;
             }
         }
 
@@ -112,7 +110,7 @@ namespace DSkin.Animations
         {
             if (obj != null)
             {
-                Storyboard.TargetState state;
+                TargetState state;
                 if (this.states.TryGetValue(obj, out state) && state != null)
                 {
                     state.Dispose();
@@ -120,20 +118,20 @@ namespace DSkin.Animations
                 // From here, state is the disposed instance, or null when obj had no entry or held
                 // null; the loop below compares timeline children against that value.
                 this.states.Remove(obj);
-                foreach (Timeline current in this.Timelines)
+                foreach (Timeline timeline in this.Timelines)
                 {
-                    if (current != null && current.Children != null)
+                    if (timeline != null && timeline.Children != null)
                     {
                         // The index advances only when nothing is removed, because removing a
                         // child shifts the next one into position i; for children A, B, C where B
                         // matches, i goes 0, then 1, B is removed and C is checked at 1.
                         int i = 0;
-                        while (i < current.Children.Count)
+                        while (i < timeline.Children.Count)
                         {
-                            TimelineChildren timelineChildren = current.Children[i];
+                            TimelineChildren timelineChildren = timeline.Children[i];
                             if (timelineChildren != null && timelineChildren.Instance == state)
                             {
-                                current.Children.Remove(timelineChildren);
+                                timeline.Children.Remove(timelineChildren);
                             }
                             else
                             {
@@ -142,7 +140,6 @@ namespace DSkin.Animations
                         }
                     }
                 }
-                return;
             }
         }
 
@@ -159,7 +156,7 @@ namespace DSkin.Animations
         {
             // Returns zero when obj is null, has never been started, or was stopped or removed;
             // otherwise returns the state's elapsed time.
-            Storyboard.TargetState state;
+            TargetState state;
             if (obj != null)
             {
                 if (this.states.TryGetValue(obj, out state) && state != null)
@@ -177,7 +174,7 @@ namespace DSkin.Animations
         {
             // Null, unknown or stopped objects are ignored, so setting a time before Start has no
             // effect.
-            Storyboard.TargetState state;
+            TargetState state;
             if (obj != null)
             {
                 if (this.states.TryGetValue(obj, out state) && state != null)
@@ -191,19 +188,19 @@ namespace DSkin.Animations
         {
             // An object with no entry, or with a null entry after Stop, counts as paused; a live
             // state counts as paused only when it reports that it can resume.
-            Storyboard.TargetState valueOrDefault = this.states.GetValueOrDefault<object, Storyboard.TargetState>(obj);
-            return valueOrDefault == null || valueOrDefault.GetCanResume();
+            TargetState state = this.states.GetValueOrDefault(obj);
+            return state == null || state.GetCanResume();
         }
 
         protected override void Dispose(bool disposing)
         {
             // Disposes every non-null state, clears the map and then lets the base component raise
             // Disposed; null entries left by Stop are skipped.
-            foreach (Storyboard.TargetState current in this.states.Values)
+            foreach (TargetState state in this.states.Values)
             {
-                if (current != null)
+                if (state != null)
                 {
-                    current.Dispose();
+                    state.Dispose();
                 }
             }
             this.states.Clear();
@@ -286,9 +283,9 @@ namespace DSkin.Animations
                 return this.target;
             }
 
-            public void SetTarget(object a)
+            public void SetTarget(object target)
             {
-                this.target = a;
+                this.target = target;
             }
 
             public Storyboard GetOwner()
@@ -296,9 +293,9 @@ namespace DSkin.Animations
                 return this.owner;
             }
 
-            public void SetOwner(Storyboard a)
+            public void SetOwner(Storyboard owner)
             {
-                this.owner = a;
+                this.owner = owner;
             }
         }
     }
