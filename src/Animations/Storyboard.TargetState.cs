@@ -21,16 +21,6 @@ namespace DSkin.Animations
             /// </summary>
             private TimeSpan offset;
 
-            private Timer Clock
-            {
-                get { return (Timer)this.clock; }
-            }
-
-            private Stopwatch Watch
-            {
-                get { return (Stopwatch)this.source; }
-            }
-
             public void Begin()
             {
                 if (this.startValues == null)
@@ -49,19 +39,19 @@ namespace DSkin.Animations
                     this.clock = timer;
                     this.source = new Stopwatch();
                 }
-                this.iteration = (int)Math.Max(1, this.owner.IterationCount);
+                this.iterationCount = (int)Math.Max(1, this.owner.IterationCount);
                 this.offset = TimeSpan.Zero;
                 this.Apply(0);
-                this.Watch.Restart();
-                this.Clock.Start();
+                this.source.Restart();
+                this.clock.Start();
             }
 
             public void Pause()
             {
                 if (this.clock == null)
                     return;
-                this.Clock.Stop();
-                this.Watch.Stop();
+                this.clock.Stop();
+                this.source.Stop();
             }
 
             public void Dispose()
@@ -69,13 +59,13 @@ namespace DSkin.Animations
                 if (this.clock == null)
                     return;
                 this.Pause();
-                this.Clock.Dispose();
+                this.clock.Dispose();
                 this.clock = null;
             }
 
             public TimeSpan GetElapsed()
             {
-                return this.source == null ? TimeSpan.Zero : this.offset + this.Watch.Elapsed;
+                return this.source == null ? TimeSpan.Zero : this.offset + this.source.Elapsed;
             }
 
             public void SetElapsed(TimeSpan time)
@@ -83,20 +73,20 @@ namespace DSkin.Animations
                 if (this.clock == null)
                     return;
                 this.offset = time;
-                this.Watch.Reset();
-                if (this.Clock.Enabled)
-                    this.Watch.Start();
+                this.source.Reset();
+                if (this.clock.Enabled)
+                    this.source.Start();
                 this.ApplyAt(time);
             }
 
             public bool GetCanResume()
             {
-                return this.clock != null && !this.Clock.Enabled && this.GetElapsed() < this.GetTotal();
+                return this.clock != null && !this.clock.Enabled && this.GetElapsed() < this.GetTotal();
             }
 
             private TimeSpan GetTotal()
             {
-                return TimeSpan.FromTicks(this.owner.Duration.Ticks * this.iteration);
+                return TimeSpan.FromTicks(this.owner.Duration.Ticks * this.iterationCount);
             }
 
             private void Tick()
@@ -123,7 +113,7 @@ namespace DSkin.Animations
                 long duration = this.owner.Duration.Ticks;
                 if (elapsed >= this.GetTotal() || duration <= 0)
                 {
-                    this.currentIteration = this.iteration - 1;
+                    this.currentIteration = this.iterationCount - 1;
                     this.Apply(1);
                     return;
                 }

@@ -15,6 +15,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace DSkin.Animations
 {
@@ -261,17 +262,17 @@ namespace DSkin.Animations
             /// </summary>
             private object target;
 
-            private object clock;
+            private Timer clock;
 
             private Dictionary<string, object> startValues;
 
             private Dictionary<string, object> endValues;
 
-            private int iteration;
+            private int iterationCount;
 
             private int currentIteration;
 
-            private object source;
+            private Stopwatch source;
 
             /// <summary>
             /// The storyboard that created this state, assigned by Start through SetOwner.
