@@ -24,11 +24,10 @@ namespace DSkin.Common
 
 		private static Func<object, object[], object> CreateMethodInvoker(MethodInfo methodInfo)
 		{
-			var m = methodInfo;
 			var instance = Expression.Parameter(typeof(object), "instance");
 			var parameters = Expression.Parameter(typeof(object[]), "parameters");
 
-			var paramInfos = m.GetParameters();
+			var paramInfos = methodInfo.GetParameters();
 			var args = new Expression[paramInfos.Length];
 			for (int i = 0; i < paramInfos.Length; i++)
 			{
@@ -40,12 +39,12 @@ namespace DSkin.Common
 			}
 
 			// Static methods get a null target, so the instance argument is not used for them.
-			Expression target = m.IsStatic ? null : Expression.Convert(instance, m.DeclaringType);
-			var call = Expression.Call(target, m, args);
+			Expression target = methodInfo.IsStatic ? null : Expression.Convert(instance, methodInfo.DeclaringType);
+			var call = Expression.Call(target, methodInfo, args);
 
 			// A void call has no value to box, so it is compiled as an Action and wrapped in a
 			// lambda that returns null.
-			if (m.ReturnType == typeof(void))
+			if (methodInfo.ReturnType == typeof(void))
 			{
 				Action<object, object[]> action = Expression.Lambda<Action<object, object[]>>(call, instance, parameters).Compile();
 				return (o, p) =>

@@ -73,8 +73,7 @@ namespace DSkin.Common
             if (this._getter == null)
                 throw new InvalidOperationException(String.Empty);
 
-            object result = this._getter(o);
-            return result;
+            return this._getter(o);
         }
 
         public void SetValue(object o, object value)

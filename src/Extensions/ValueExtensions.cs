@@ -16,32 +16,32 @@ namespace Extensions
     {
         private static PropertyAccessorCache properties = new PropertyAccessorCache();
 
-        public static void SetProperty(this object a, object b, object c)
+        public static void SetProperty(this object instance, object name, object value)
         {
-            properties.Get(a.GetType().GetProperty(b.ToString())).SetValue(a, c);
+            properties.Get(instance.GetType().GetProperty(name.ToString())).SetValue(instance, value);
         }
 
-        public static object GetProperty(this object a, object b)
+        public static object GetProperty(this object instance, object name)
         {
-            return properties.Get(a.GetType().GetProperty(b.ToString())).GetValue(a);
+            return properties.Get(instance.GetType().GetProperty(name.ToString())).GetValue(instance);
         }
 
-        public static void SetEntry(this Dictionary<string, object> a, object b, object c)
+        public static void SetEntry(this Dictionary<string, object> dictionary, object key, object value)
         {
-            a[b.ToString()] = c;
+            dictionary[key.ToString()] = value;
         }
 
-        public static object GetEntry(this Dictionary<string, object> a, object b)
+        public static object GetEntry(this Dictionary<string, object> dictionary, object key)
         {
             object value;
-            a.TryGetValue(b.ToString(), out value);
+            dictionary.TryGetValue(key.ToString(), out value);
             return value;
         }
 
-        public static TValue GetValueOrDefault<TKey, TValue>(this Dictionary<TKey, TValue> a, TKey key)
+        public static TValue GetValueOrDefault<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, TKey key)
         {
             TValue value;
-            a.TryGetValue(key, out value);
+            dictionary.TryGetValue(key, out value);
             return value;
         }
     }
