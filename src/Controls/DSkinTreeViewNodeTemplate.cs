@@ -18,7 +18,7 @@ namespace DSkin.Controls
         /// <summary>
         /// The setter is internal, so code outside this assembly can only read it.
         /// </summary>
-        public DSkinTreeViewNode Node { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this.node; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DSkinTreeViewNode Node { get { return this.node; }
         internal set { this.node = value; } }
         /// <summary>
         /// Starts true, which equals DefaultValue(true), so the designer serializes it only when
@@ -26,12 +26,11 @@ namespace DSkin.Controls
         /// </summary>
         [Description("自动偏移")]
         [DefaultValue(true)]
-        public bool AutoOffset { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return this.autoOffset; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool AutoOffset { get { return this.autoOffset; }
         set { this.autoOffset = value; } }
         /// <summary>
         /// Construction does nothing beyond the base DuiBaseControl constructor.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DSkinTreeViewNodeTemplate() { }
     }
 }

@@ -5,7 +5,6 @@
 using System.Windows.Forms;
 using DSkin.Common;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 namespace DSkin.DirectUI
 {
     public class DuiTreeViewNodeTemplate : DuiBaseControl
@@ -19,9 +18,8 @@ namespace DSkin.DirectUI
         {
             // The setter is internal, so only code in this assembly can link the template to a
             // node; other code can only read it.
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get; [MethodImpl(MethodImplOptions.NoInlining)]
-            internal set;
+            get { return this.node; }
+            internal set { this.node = value; }
         }
 
 
@@ -29,9 +27,7 @@ namespace DSkin.DirectUI
         [DefaultValue(true)]
         public bool AutoOffset
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.autoOffset; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { this.autoOffset = value; }
         }
 
@@ -39,7 +35,6 @@ namespace DSkin.DirectUI
         /// The constructor adds no setup of its own, so Node stays null until code in this assembly
         /// assigns it.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DuiTreeViewNodeTemplate()
         {
         }
